@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class JS_EnemyBulletBoss : MonoBehaviour
+{
+	public float bulletSpeed;
+
+	public virtual void Start()
+	{
+		UnityEngine.Object.Destroy(gameObject, 5);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
