@@ -10,6 +10,11 @@ public class JS_EnemyBulletBoss : MonoBehaviour
 		UnityEngine.Object.Destroy(gameObject, 5);
 	}
 
+	public virtual void Update()
+	{
+		transform.Translate(Vector3.forward * bulletSpeed * Time.deltaTime);
+	}
+
 	public virtual void Main()
 	{
 	}
