@@ -332,7 +332,7 @@ public static class Levels
 		var h = Add<JS_B17_Handle>(b);
 		h.moveSpeed = 10;
 		h.posukioGreitis = 3;
-		h.posukioDydis = 4;
+		h.posukioDydis = h.esamasPosukioDydis = 4;
 		foreach (float x in new[] { 3f, -3f })
 		{
 			GameObject g = Gun<JS_B17_Gun>(b, "Gun", new Vector3(x, 1, 0), bullet, 25);
@@ -357,7 +357,7 @@ public static class Levels
 		var h = Add<JS_BossPlane_Handle>(b);
 		h.moveSpeed = 10;
 		h.posukioGreitis = 2;
-		h.posukioDydis = 3;
+		h.posukioDydis = h.esamasPosukioDydis = 3;
 		h.dangtis = Obj("Hatch", new Vector3(0, 1, 0), b);
 		foreach (float x in new[] { 8f, 4f, -4f, -8f })
 		{

@@ -3,7 +3,7 @@
 //   hold KEY | release KEY   a KeyCode name held down or let go
 //   click X Y         a GUI click (origin top left) for the next frame
 //   type TEXT         finishes the open keyboard with TEXT
-//   wait SECONDS      runs the frames of that time
+//   wait SECONDS      runs the frames of that time, in real time
 //   show              each active object's name and position, GUIText texts, GUITexture textures
 using System;
 using System.Collections.Generic;
@@ -33,10 +33,14 @@ public static class Program
 				case "click": PlayerLoop.Click(F(a[0]), F(a[1])); break;
 				case "type": if (!PlayerLoop.Type(arg)) Console.WriteLine("no keyboard is open"); break;
 				case "wait":
-					for (int n = (int)Math.Round(F(a[0]) * 30); n > 0 && !PlayerLoop.QuitRequested; n--)
+					var clock = System.Diagnostics.Stopwatch.StartNew();
+					for (int n = 1; n <= Math.Round(F(a[0]) * 30) && !PlayerLoop.QuitRequested; n++)
 					{
 						PlayerLoop.Frame(1 / 30f);
 						Report();
+						// Frames keep to real time, as the engine's do, so that the server's answers come in game time.
+						int ahead = (int)(n * 1000 / 30 - clock.ElapsedMilliseconds);
+						if (ahead > 0) System.Threading.Thread.Sleep(ahead);
 					}
 					break;
 				case "show": Show(); break;

@@ -60,10 +60,14 @@ public sealed class HighScoreServer : IDisposable
 				catch (FormatException) { status = 400; body = "bad request"; }
 			}
 			byte[] bytes = Encoding.UTF8.GetBytes(body);
-			context.Response.StatusCode = status;
-			context.Response.ContentType = "text/plain; charset=utf-8";
-			context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-			context.Response.Close();
+			try
+			{
+				context.Response.StatusCode = status;
+				context.Response.ContentType = "text/plain; charset=utf-8";
+				context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+				context.Response.Close();
+			}
+			catch (Exception) { } // the client has gone, or the listener answered by itself
 		}
 	}
 
