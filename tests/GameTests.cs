@@ -4,11 +4,8 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 // Jobs 2 to 11: the Game level, played from the example's builder.
-public class GameTests : System.IDisposable
+public class GameTests : Played
 {
-	// A script that threw or sent a message with no receiver is a fault too.
-	public void Dispose() { Assert.Empty(PlayerLoop.Errors); }
-
 	static JS_GameControl control;
 	static JS_GameControl Control => GameObject.Find("GameControl")?.GetComponent<JS_GameControl>() ?? control;
 	static GameObject Player => GameObject.Find("Player");
@@ -291,5 +288,119 @@ public class GameTests : System.IDisposable
 		Assert.False(gun.activate);
 		Assert.Equal(26, JS_GameControl.B17count);
 		Assert.True(Play.Until(() => boss == null, 30));
+	}
+
+	static void Hit(GameObject bulletPrefab, int bullets)
+	{
+		Vector3 hull = GameObject.Find("PlayerTrigger").transform.position;
+		for (int i = 0; i < bullets; i++) Spawn(bulletPrefab, hull);
+		PlayerLoop.Frame(1 / 30f);
+	}
+
+	[Fact]
+	public void EnemyBulletsCostHealthSmokeTheEnginesThenKillThePlayerAndEndTheRound()
+	{
+		Quiet();
+		var hull = Play.Get<JS_PlayerTrigger>("PlayerTrigger");
+		GameObject small = control.attackEnemy.GetComponent<JS_SE_attack>().bulletPrefab;
+		GameObject flak = control.B17Plane.transform.Find("Gun").GetComponent<JS_B17_Gun>().bulletPrefab;
+		Hit(small, 1);
+		Assert.Equal(29, hull.health);
+		Hit(flak, 10);
+		Assert.Equal(19, hull.health);
+		Assert.NotNull(GameObject.Find("EngineSmokes1"));
+		Assert.Null(GameObject.Find("EngineSmokes2"));
+		Hit(flak, 10);
+		Assert.NotNull(GameObject.Find("EngineSmokes2"));
+		JS_Player.enemyCount = 5;
+		PlayerPrefs.SetInt("Game Win", 1);
+		Hit(flak, 9);
+		Assert.True(Player == null);
+		Assert.Equal(1, Count("Restart(Clone)"));
+		Assert.Equal(0, JS_Player.enemyCount);
+		Assert.Equal(0, PlayerPrefs.GetInt("Game Win"));
+		Assert.Equal(6, Count("SmokesPart(Clone)"));
+		Play.Seconds(4.8f);
+		Assert.True(GameObject.Find("FadeInOut").GetComponent<Renderer>().material.color.a > 0.5f);
+		Play.Seconds(0.3f);
+		Assert.Equal("WinLose", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void TheBossMiddleGunsBulletKillsAtFullHealth()
+	{
+		Quiet();
+		GameObject big = control.BossPrefab.transform.Find("MidleGun").GetComponent<JS_BossPlane_MidleGun>().bulletPrefab;
+		Hit(big, 1);
+		Assert.True(Player == null);
+		Assert.Equal(1, Count("Restart(Clone)"));
+	}
+
+	[Fact]
+	public void ScoreIsShownAndKeptAndAttackingPatternsGiveBonusTime()
+	{
+		PlayerPrefs.SetInt("Game Win", 1);
+		Quiet();
+		Play.Seconds(0.1f);
+		Assert.Equal(0, PlayerPrefs.GetInt("Game Win"));
+		Shoot(Part(Spawn(control.unharmEnemy, new Vector3(0, 0, -20)), "Trigger"), 3);
+		Shoot(Part(Spawn(control.attackEnemy, new Vector3(10, 0, -40)), "Trigger"), 3);
+		Assert.Equal("40", Play.Get<GUIText>("ScoreControl").text);
+		Assert.Equal(40, Score);
+		control.AEC5();
+		control.AEC8();
+		Assert.Equal(2, PlayerPrefs.GetInt("Bonus Score"));
+	}
+
+	[Fact]
+	public void EffectsFadeScrollClipSpinAndFollow()
+	{
+		Quiet();
+		var hull = Play.Get<JS_PlayerTrigger>("PlayerTrigger");
+		GameObject part = Spawn(hull.explosionPrefab, new Vector3(0, 0, -10));
+		GameObject puff = Spawn(hull.explosionSmokes, new Vector3(0, 0, -10));
+		Transform smoke = puff.transform.Find("Smoke");
+		Play.Seconds(15 / 30f);
+		Assert.True(puff != null && smoke.GetComponent<ParticleEmitter>().emit);
+		PlayerLoop.Frame(1 / 30f);
+		Assert.True(puff == null);
+		Assert.False(smoke.GetComponent<ParticleEmitter>().emit);
+		Assert.True(part.transform.position.z > -10);
+		Transform fire = part.transform.Find("Fire");
+		Play.Seconds(1);
+		Assert.False(fire.GetComponent<ParticleEmitter>().emit);
+		Assert.True(part != null);
+		Play.Seconds(1.1f);
+		Assert.True(part == null);
+		Assert.True(fire != null);
+
+		Material fader = GameObject.Find("FadeInOut").GetComponent<Renderer>().material;
+		Assert.InRange(fader.color.a, 3.6f, 3.75f);
+		Play.Seconds(8);
+		Assert.Equal(0, fader.color.a);
+		GameObject.Find("FadeInOut").SendMessage("FadeOut");
+		Play.Seconds(3.5f);
+		Assert.InRange(fader.color.a, 0.1f, 0.4f);
+		Play.Seconds(2);
+		Assert.Equal(1.5f, fader.color.a);
+
+		Vector2 water = GameObject.Find("Water").GetComponent<Renderer>().material.GetTextureOffset("_MainTex");
+		Assert.Equal(Time.time * 0.1f, water.y, 3);
+		Assert.Equal(Time.time * 0.1f / 7, water.x, 3);
+
+		Camera cam = Play.Get<Camera>("Main Camera");
+		Vector3 onWater = cam.worldToCameraMatrix.MultiplyPoint(new Vector3(3, -5, 0));
+		Vector4 clip = cam.projectionMatrix * new Vector4(onWater.x, onWater.y, onWater.z, 1);
+		Assert.Equal(-1, clip.z / clip.w, 3);
+
+		GameObject b = Spawn(control.B17Plane, new Vector3(0, 0, -60));
+		Transform prop = b.transform.Find("Propeller");
+		PlayerLoop.Frame(1 / 30f);
+		Assert.Equal(24, prop.localEulerAngles.z, 2);
+
+		PlayerLoop.Key(KeyCode.D, true);
+		Play.Seconds(1);
+		Assert.Equal(Player.transform.position, GameObject.Find("CameraTarget").transform.position);
+		Assert.True(Player.transform.position.x < -1);
 	}
 }

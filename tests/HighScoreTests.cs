@@ -4,20 +4,10 @@ using UnityEngine;
 using Xunit;
 
 // The high-score client against the stand-in server: the rules that sending scores and the table rest on.
-public class HighScoreTests
+public class HighScoreTests : Played
 {
-	static iXHighScoreBinding Client()
-	{
-		PlayerLoop.Reset(1);
-		return new GameObject("HighScore").AddComponent<iXHighScoreBinding>();
-	}
-
-	static void Send(iXHighScoreBinding hs, IEnumerator request, string flag)
-	{
-		PlayerPrefs.SetInt(flag, 0);
-		hs.StartCoroutine(request);
-		Assert.True(Play.Answered(() => PlayerPrefs.GetInt(flag) == 1), flag);
-	}
+	static iXHighScoreBinding Client() => Play.Client();
+	static void Send(iXHighScoreBinding hs, IEnumerator request, string flag) { Play.Send(hs, request, flag); }
 
 	[Fact]
 	public void ANewNameIsAddedAndThenKnown()

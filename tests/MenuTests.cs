@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // Jobs 1 and 12: the main menu and the win/lose screen.
-public class MenuTests
+public class MenuTests : Played
 {
 	[Fact]
 	public void MainMenuStartsHiScoresAndExits()

@@ -7,6 +7,12 @@ using Xunit;
 // The engine's state is static: the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+// A test played through the engine: a script that threw or sent a message with no receiver fails it too.
+public abstract class Played : IDisposable
+{
+	public void Dispose() { Assert.Empty(PlayerLoop.Errors); }
+}
+
 // Loads a level through the example's builders and plays it through PlayerLoop.
 static class Play
 {
@@ -39,6 +45,20 @@ static class Play
 			System.Threading.Thread.Sleep(5);
 		}
 		return condition();
+	}
+
+	public static iXHighScoreBinding Client()
+	{
+		PlayerLoop.Reset(1);
+		return new GameObject("HighScore").AddComponent<iXHighScoreBinding>();
+	}
+
+	// Sends a request through the high-score client and waits for its flag.
+	public static void Send(iXHighScoreBinding hs, System.Collections.IEnumerator request, string flag)
+	{
+		PlayerPrefs.SetInt(flag, 0);
+		hs.StartCoroutine(request);
+		Assert.True(Answered(() => PlayerPrefs.GetInt(flag) == 1), flag);
 	}
 
 	public static T Get<T>(string name) where T : Component => GameObject.Find(name).GetComponent<T>();
