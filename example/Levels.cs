@@ -20,6 +20,7 @@ public static class Levels
 		var go = new GameObject(name) { tag = tag };
 		go.transform.parent = parent?.transform;
 		go.transform.localPosition = at;
+		go.transform.localRotation = Quaternion.identity;
 		return go;
 	}
 

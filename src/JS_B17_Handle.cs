@@ -110,8 +110,8 @@ public class JS_B17_Handle : MonoBehaviour
 			Vector3 euler = transform.localEulerAngles;
 			euler.z = posukis;
 			transform.localEulerAngles = euler;
-			// The bank angle also sets the sideways speed, in local space.
-			transform.Translate(new Vector3(-posukis, 0, moveSpeed) * Time.deltaTime);
+			// The bank angle also sets the sideways speed, along world x so the bank doesn't tilt it downward.
+			transform.Translate(new Vector3(-posukis, 0, moveSpeed) * Time.deltaTime, Space.World);
 		}
 	}
 

@@ -115,7 +115,7 @@ public class JS_BossPlane_Handle : MonoBehaviour
 			Vector3 euler = transform.localEulerAngles;
 			euler.z = posukis;
 			transform.localEulerAngles = euler;
-			transform.Translate(new Vector3(-posukis, 0, moveSpeed) * Time.deltaTime);
+			transform.Translate(new Vector3(-posukis, 0, moveSpeed) * Time.deltaTime, Space.World);
 		}
 	}
 

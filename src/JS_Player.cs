@@ -187,7 +187,7 @@ public class JS_Player : MonoBehaviour
         transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, transform.localEulerAngles.y, -posukis * 2);
         
         if (!stopLeft && !stopRight)
-            transform.Translate(new Vector3(posukis, 0, 0) * Time.deltaTime);
+            transform.Translate(new Vector3(posukis, 0, 0) * Time.deltaTime, Space.World);
         
         if (!stopUp && !stopDown)
             transform.Translate(new Vector3(0, 0, greitis) * Time.deltaTime);

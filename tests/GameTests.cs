@@ -47,6 +47,7 @@ public class GameTests : Played
 		Assert.Equal(340, Player.transform.localEulerAngles.z, 1);
 		Play.Seconds(4);
 		Assert.InRange(Player.transform.position.x, 23.2f, 24);
+		Assert.Equal(0, Player.transform.position.y);
 		Assert.Equal(10, GameObject.Find("Main Camera").transform.position.x);
 		PlayerLoop.Key(KeyCode.A, false);
 		PlayerLoop.Key(KeyCode.W, true);
@@ -231,10 +232,15 @@ public class GameTests : Played
 		float weave = b.transform.position.x;
 		Play.Seconds(2);
 		Assert.NotEqual(weave, b.transform.position.x);
+		Assert.Equal(0, b.transform.position.y);
 		Transform gun = b.transform.Find("Gun");
 		float yaw = Quaternion.LookRotation(Player.transform.position - gun.position).eulerAngles.y;
 		Assert.Equal((int)yaw, gun.localEulerAngles.z, 1);
-		Assert.NotEqual(0, Count("EnemyBullet2(Clone)"));
+		GameObject flak = GameObject.Find("EnemyBullet2(Clone)");
+		float before = Vector3.Distance(flak.transform.position, Player.transform.position);
+		Play.Seconds(0.5f);
+		Assert.Equal(before - 2, Vector3.Distance(flak.transform.position, Player.transform.position), 0);
+		Assert.Equal(1, flak.transform.position.y, 1);
 
 		Shoot(Part(b, "Gun/GunTrigger"), 9);
 		Assert.NotNull(b.transform.Find("Gun").Find("GunTrigger"));
