@@ -228,45 +228,18 @@ public static class Levels
 		game.restart = restart;
 		game.alarmSound = Prefab(() => { GameObject a = Obj("Alarm"); Add<AudioSource>(a); return a; });
 		game.scoreObject = scoreControl;
-		game.unharmEnemy = Prefab(() =>
-		{
-			GameObject e = Obj("UnharmedEnemy");
-			var h = Add<JS_SE_harmless>(e);
-			h.Body = Obj("Body", Vector3.zero, e);
-			h.posukioGreitis = 20;
-			h.posukioDydis = 30;
-			h.moveSpeed = -12;
-			GameObject t = Sphere(Obj("Trigger", Vector3.zero, e, "EnemyPlane"), 1.5f);
-			var u = Add<JS_UEC_Trigger>(t);
-			u.explosionPoint = t.transform;
-			u.explosionPrefab = explosion;
-			u.explosionSmokes = smokes;
-			u.myParent = e;
-			u.impacPrefab = impact;
-			return e;
-		});
+		game.unharmEnemy = Prefab(() => Fighter<JS_SE_harmless, JS_UEC_Trigger>("UnharmedEnemy", -12));
 		game.attackEnemy = Prefab(() =>
 		{
-			GameObject e = Obj("AttackEnemy");
-			var a = Add<JS_SE_attack>(e);
+			GameObject e = Fighter<JS_SE_attack, JS_SE_Trigger>("AttackEnemy", -10);
+			var a = e.GetComponent<JS_SE_attack>();
 			Add<AudioSource>(e);
 			Add<JS_AEC_SelfDestruct>(e).lifeTime = 10;
-			a.Body = Obj("Body", Vector3.zero, e);
-			a.posukioGreitis = 20;
-			a.posukioDydis = 30;
 			a.needDist = 18;
-			a.moveSpeed = -10;
 			a.bulletPrefab = enemyBullet;
 			a.shootSound = Clip("enemy shot");
 			a.ShootPoint = Obj("ShootPoint", new Vector3(0, 0, -2), e).transform;
 			a.ShootPoint.localEulerAngles = new Vector3(90, 0, 0);
-			GameObject t = Sphere(Obj("Trigger", Vector3.zero, e, "EnemyPlane"), 1.5f);
-			var s = Add<JS_SE_Trigger>(t);
-			s.explosionPoint = t.transform;
-			s.explosionPrefab = explosion;
-			s.explosionSmokes = smokes;
-			s.myParent = e;
-			s.impacPrefab = impact;
 			return e;
 		});
 		game.B17Plane = Prefab(() => Bomber(gunBullet));
@@ -284,6 +257,25 @@ public static class Levels
 		game.CenterRightEnemy = Spawn(control, "CenterRightEnemy", -10, -45, 180);
 		game.CenterLeftCornerEnemy = Spawn(control, "CenterLeftCornerEnemy", 22, -45, 150);
 		game.CenterRightCornerEnemy = Spawn(control, "CenterRightCornerEnemy", -22, -45, 210);
+	}
+
+	// A fighter: the script that flies it and weaves its Body, and a trigger child that bullets and rams hit.
+	static GameObject Fighter<TPlane, THit>(string name, float moveSpeed) where TPlane : MonoBehaviour where THit : MonoBehaviour
+	{
+		GameObject e = Obj(name);
+		dynamic plane = Add<TPlane>(e);
+		plane.Body = Obj("Body", Vector3.zero, e);
+		plane.posukioGreitis = 20;
+		plane.posukioDydis = 30;
+		plane.moveSpeed = moveSpeed;
+		GameObject t = Sphere(Obj("Trigger", Vector3.zero, e, "EnemyPlane"), 1.5f);
+		dynamic hit = Add<THit>(t);
+		hit.explosionPoint = t.transform;
+		hit.explosionPrefab = explosion;
+		hit.explosionSmokes = smokes;
+		hit.myParent = e;
+		hit.impacPrefab = impact;
+		return e;
 	}
 
 	static Transform Spawn(GameObject parent, string name, float x, float z, float yaw)
