@@ -252,6 +252,8 @@ public class GameTests : Played
 		Shoot(Part(b, "Gun"), 10);
 		Shoot(Part(b, "Propeller"), 10);
 		Assert.Equal(26, JS_GameControl.B17count);
+		Shoot(Part(b, "Propeller"), 10);
+		Assert.Equal(26, JS_GameControl.B17count);
 		float y = b.transform.position.y;
 		Play.Seconds(1);
 		Assert.True(b.transform.position.y < y - 2);

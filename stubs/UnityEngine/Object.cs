@@ -137,7 +137,6 @@ namespace UnityEngine
 		internal void Attach(GameObject go) { owner = go; }
 		public GameObject gameObject => owner;
 		public Transform transform => owner.transform;
-		public string tag => owner.tag;
 		public override string name { get => owner.name; set => owner.name = value; }
 		internal override bool IsDestroyed => owner.destroyed;
 
