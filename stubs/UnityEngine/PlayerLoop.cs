@@ -27,8 +27,6 @@ namespace UnityEngine
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static int frameCount;
 
-		/// <summary>Where print lines go; errors go to standard error.</summary>
-		public static Action<string> Log = Console.WriteLine;
 		/// <summary>Errors since the last reset: exceptions thrown by the scripts, messages with no receiver.</summary>
 		public static readonly List<string> Errors = new List<string>();
 		/// <summary>The captions of the last frame's GUI calls, in order; a button's in brackets.</summary>
@@ -205,7 +203,7 @@ namespace UnityEngine
 			catch (Exception e) { Error(e.GetType().Name + ": " + e.Message + " in " + b.GetType().Name + "." + name); }
 		}
 
-		internal static void Print(string line) { Log(line); }
+		internal static void Print(string line) { Console.WriteLine(line); }
 		internal static void Error(string message) { Errors.Add(message); Console.Error.WriteLine("error: " + message); }
 
 		internal static void Register(GameObject go) { if (!go.isAsset) scene.Add(go); }
