@@ -32,11 +32,10 @@ namespace UnityEngine
 		public bool emit = true;
 	}
 
-	// No sound device: it keeps the clip last played.
+	// No sound device: playing a clip does nothing.
 	public class AudioSource : Behaviour
 	{
-		public AudioClip lastPlayed;
-		public void PlayOneShot(AudioClip clip) { lastPlayed = clip; }
+		public void PlayOneShot(AudioClip clip) { }
 	}
 
 	public class GUIText : Behaviour
