@@ -27,12 +27,14 @@ public class GameTests : Played
 
 	static GameObject Spawn(GameObject prefab, Vector3 at) => Object.Instantiate(prefab, at, Quaternion.identity);
 
-	// Player bullets at a point, all overlapping it on the next frame.
-	static void Shoot(Vector3 at, int bullets)
+	// Bullets of a prefab at a point, all overlapping it on the next frame.
+	static void Shoot(GameObject prefab, Vector3 at, int bullets)
 	{
-		for (int i = 0; i < bullets; i++) Spawn(bullet, at);
+		for (int i = 0; i < bullets; i++) Spawn(prefab, at);
 		PlayerLoop.Frame(1 / 30f);
 	}
+
+	static void Shoot(Vector3 at, int bullets) { Shoot(bullet, at, bullets); }
 
 	static int Count(string name) => PlayerLoop.Objects().Count(go => go.name == name);
 	static int Score => PlayerPrefs.GetInt("Player Score");
@@ -298,12 +300,7 @@ public class GameTests : Played
 		Assert.True(Play.Until(() => boss == null, 30));
 	}
 
-	static void Hit(GameObject bulletPrefab, int bullets)
-	{
-		Vector3 hull = GameObject.Find("PlayerTrigger").transform.position;
-		for (int i = 0; i < bullets; i++) Spawn(bulletPrefab, hull);
-		PlayerLoop.Frame(1 / 30f);
-	}
+	static void Hit(GameObject bulletPrefab, int bullets) { Shoot(bulletPrefab, GameObject.Find("PlayerTrigger").transform.position, bullets); }
 
 	[Fact]
 	public void EnemyBulletsCostHealthSmokeTheEnginesThenKillThePlayerAndEndTheRound()

@@ -32,10 +32,7 @@ public class MenuTests : Played
 
 	static void WinLose(int gameWin)
 	{
-		PlayerLoop.Reset(1);
-		PlayerPrefs.SetInt("Game Win", gameWin);
-		Levels.Register();
-		PlayerLoop.Load("WinLose");
+		Play.Level("WinLose", () => PlayerPrefs.SetInt("Game Win", gameWin));
 		Play.Seconds(0.1f);
 	}
 

@@ -16,9 +16,11 @@ public abstract class Played : IDisposable
 // Loads a level through the example's builders and plays it through PlayerLoop.
 static class Play
 {
-	public static void Level(string name, int seed = 1)
+	// before sets what the level reads at its start, such as PlayerPrefs, after the reset.
+	public static void Level(string name, Action before = null)
 	{
-		PlayerLoop.Reset(seed);
+		PlayerLoop.Reset(1);
+		before?.Invoke();
 		Levels.Register();
 		PlayerLoop.Load(name);
 	}

@@ -7,13 +7,13 @@ public class ScoreTests : Played
 {
 	static void Score(int score, int bonus, int gameWin, string name = null)
 	{
-		PlayerLoop.Reset(1);
-		PlayerPrefs.SetInt("Player Score", score);
-		PlayerPrefs.SetInt("Bonus Score", bonus);
-		PlayerPrefs.SetInt("Game Win", gameWin);
-		if (name != null) PlayerPrefs.SetString("Player Name", name);
-		Levels.Register();
-		PlayerLoop.Load("Score");
+		Play.Level("Score", () =>
+		{
+			PlayerPrefs.SetInt("Player Score", score);
+			PlayerPrefs.SetInt("Bonus Score", bonus);
+			PlayerPrefs.SetInt("Game Win", gameWin);
+			if (name != null) PlayerPrefs.SetString("Player Name", name);
+		});
 		PlayerLoop.Frame(1 / 30f);
 	}
 
@@ -95,17 +95,12 @@ public class ScoreTests : Played
 			Play.Send(hs, hs.postPlayerName("p" + i, "idAndroid", "lg", 1), "Add Player");
 			Play.Send(hs, hs.postPlayerScore("p" + i, (i * 100).ToString(), "1"), "Score Send");
 		}
-		PlayerLoop.Reset(1);
-		PlayerPrefs.SetString("Player Name", "p2");
-		Levels.Register();
-		PlayerLoop.Load("HiScores");
+		Play.Level("HiScores", () => PlayerPrefs.SetString("Player Name", "p2"));
 		Assert.True(Play.Answered(() => Shows("11. p2 - 200")));
 		Assert.Equal(Enumerable.Range(0, 10).Select(i => (i + 1) + ". p" + (12 - i) + " - " + (1200 - 100 * i)),
 			PlayerLoop.Captions.Skip(1).Take(10));
 
-		PlayerLoop.Reset(1);
-		Levels.Register();
-		PlayerLoop.Load("HiScores");
+		Play.Level("HiScores");
 		Assert.True(Play.Answered(() => Shows("10. p3 - 300")));
 		Play.Seconds(1.5f);
 		Assert.True(Shows(".  - "));
