@@ -60,8 +60,8 @@ public class JS_B17_Handle : MonoBehaviour
 			moveSpeed = 0;
 		}
 		test = health;
-		// The count is decremented once. Setting -1 stops a repeat, and further hits only lower
-		// health.
+		// The count is decremented once. Setting -1 stops a repeat; ApplyDamage stops at 0, so parts
+		// lost in the same frame can't step past it.
 		if (health == 0)
 		{
 			JS_GameControl.B17count -= 1;
@@ -117,7 +117,10 @@ public class JS_B17_Handle : MonoBehaviour
 
 	public virtual void ApplyDamage()
 	{
-		health--;
+		if (health > 0)
+		{
+			health--;
+		}
 	}
 
 	/// <summary>

@@ -109,6 +109,7 @@ endGame = false;
 B17count = 27;
 UECcount = 7;
 AECcount = 2;
+JS_Player.enemyCount = 0;
 Fader = GameObject.Find("FadeInOut");
 // Clears the stored win flag whenever a level starts.
 PlayerPrefs.SetInt("Game Win", 0);
@@ -397,14 +398,14 @@ endWave = true;
 
 /// <summary>
 /// Picks a harmless pattern different from the last one. Random.Range with int arguments excludes
-/// the upper bound, so this roll yields 1 to 7.
+/// the upper bound, so this roll yields 1 to 8.
 /// </summary>
 public virtual void  UACWave1 (){
 // The loop only runs while the pick equals the previous one, so it always ends with a pick that
 // differs from the last.
 while(UAC_rndValue == UAC_rndSeed)
 {
-UAC_rndValue = Random.Range(1, 8);
+UAC_rndValue = Random.Range(1, 9);
 }
 // Stores the pick so the next harmless wave avoids it.
 UAC_rndSeed = UAC_rndValue;
@@ -445,12 +446,12 @@ switch(UAC_rndValue) {
 }
 
 /// <summary>
-/// Adds the Rnd fans to the pool. Range(1, 12) yields 1 to 11.
+/// Adds the Rnd fans to the pool. Range(1, 13) yields 1 to 12.
 /// </summary>
 public virtual void  UACWave2 (){
 while(UAC_rndValue == UAC_rndSeed)
 {
-UAC_rndValue = Random.Range(1, 12);
+UAC_rndValue = Random.Range(1, 13);
 }
 UAC_rndSeed = UAC_rndValue;
 switch(UAC_rndValue) {
@@ -506,13 +507,13 @@ switch(UAC_rndValue) {
 }
 
 /// <summary>
-/// Left-side fans are listed twice (cases 9–12 and 13–16), which doubles their weight. Range(1, 16)
-/// yields 1 to 15.
+/// Left-side fans are listed twice (cases 9–12 and 13–16), which doubles their weight. Range(1, 17)
+/// yields 1 to 16.
 /// </summary>
 public virtual void  UACWave3 (){
 while(UAC_rndValue == UAC_rndSeed)
 {
-UAC_rndValue = Random.Range(1, 16);
+UAC_rndValue = Random.Range(1, 17);
 }
 UAC_rndSeed = UAC_rndValue;
 switch(UAC_rndValue) {
@@ -584,12 +585,12 @@ switch(UAC_rndValue) {
 }
 
 /// <summary>
-/// Adds the center patterns from case 17 on. Range(1, 20) yields 1 to 19.
+/// Adds the center patterns from case 17 on. Range(1, 21) yields 1 to 20.
 /// </summary>
 public virtual void  UACWave4 (){
 while(UAC_rndValue == UAC_rndSeed)
 {
-UAC_rndValue = Random.Range(1, 20);
+UAC_rndValue = Random.Range(1, 21);
 }
 UAC_rndSeed = UAC_rndValue;
 switch(UAC_rndValue) {
@@ -682,7 +683,7 @@ switch(UAC_rndValue) {
 public virtual void  UACWave5 (){
 while(UAC_rndValue == UAC_rndSeed)
 {
-UAC_rndValue = Random.Range(1, 20);
+UAC_rndValue = Random.Range(1, 21);
 }
 UAC_rndSeed = UAC_rndValue;
 switch(UAC_rndValue) {
@@ -775,7 +776,7 @@ switch(UAC_rndValue) {
 public virtual void  UACWave6 (){
 while(UAC_rndValue == UAC_rndSeed)
 {
-UAC_rndValue = Random.Range(1, 20);
+UAC_rndValue = Random.Range(1, 21);
 }
 UAC_rndSeed = UAC_rndValue;
 switch(UAC_rndValue) {
@@ -868,7 +869,7 @@ switch(UAC_rndValue) {
 public virtual void  UACWave7 (){
 while(UAC_rndValue == UAC_rndSeed)
 {
-UAC_rndValue = Random.Range(1, 20);
+UAC_rndValue = Random.Range(1, 21);
 }
 UAC_rndSeed = UAC_rndValue;
 switch(UAC_rndValue) {
@@ -958,7 +959,7 @@ switch(UAC_rndValue) {
 public virtual void  UACWave8 (){
 while(UAC_rndValue == UAC_rndSeed)
 {
-UAC_rndValue = Random.Range(1, 20);
+UAC_rndValue = Random.Range(1, 21);
 }
 UAC_rndSeed = UAC_rndValue;
 switch(UAC_rndValue) {
@@ -1052,7 +1053,7 @@ switch(UAC_rndValue) {
 public virtual void  UACWave9 (){
 while(UAC_rndValue == UAC_rndSeed)
 {
-UAC_rndValue = Random.Range(1, 20);
+UAC_rndValue = Random.Range(1, 21);
 }
 UAC_rndSeed = UAC_rndValue;
 switch(UAC_rndValue) {
@@ -1145,7 +1146,7 @@ switch(UAC_rndValue) {
 public virtual void  UACWave10 (){
 while(UAC_rndValue == UAC_rndSeed)
 {
-UAC_rndValue = Random.Range(1, 20);
+UAC_rndValue = Random.Range(1, 21);
 }
 UAC_rndSeed = UAC_rndValue;
 switch(UAC_rndValue) {
@@ -1233,13 +1234,13 @@ switch(UAC_rndValue) {
 }
 
 /// <summary>
-/// Picks an attacking pattern different from the last one. Range(1, 9) yields 1 to 8. Every pattern
+/// Picks an attacking pattern different from the last one. Range(1, 10) yields 1 to 9. Every pattern
 /// here is a plain method, so waveTime is set before the call returns.
 /// </summary>
 public virtual void  AECWave1 (){
 while(AEC_rndValue == AEC_rndSeed)
 {
-AEC_rndValue = Random.Range(1, 9);
+AEC_rndValue = Random.Range(1, 10);
 }
 AEC_rndSeed = AEC_rndValue;
 switch(AEC_rndValue) {
@@ -1285,7 +1286,7 @@ switch(AEC_rndValue) {
 public virtual void  AECWave2 (){
 while(AEC_rndValue == AEC_rndSeed)
 {
-AEC_rndValue = Random.Range(1, 9);
+AEC_rndValue = Random.Range(1, 10);
 }
 AEC_rndSeed = AEC_rndValue;
 switch(AEC_rndValue) {
@@ -1335,7 +1336,7 @@ switch(AEC_rndValue) {
 public virtual void  AECWave3 (){
 while(AEC_rndValue == AEC_rndSeed)
 {
-AEC_rndValue = Random.Range(1, 15);
+AEC_rndValue = Random.Range(1, 16);
 }
 AEC_rndSeed = AEC_rndValue;
 switch(AEC_rndValue) {
@@ -1405,7 +1406,7 @@ switch(AEC_rndValue) {
 public virtual void  AECWave4 (){
 while(AEC_rndValue == AEC_rndSeed)
 {
-AEC_rndValue = Random.Range(1, 15);
+AEC_rndValue = Random.Range(1, 16);
 }
 AEC_rndSeed = AEC_rndValue;
 switch(AEC_rndValue) {
@@ -1473,12 +1474,12 @@ switch(AEC_rndValue) {
 }
 
 /// <summary>
-/// Adds the four-plane ambushes. Range(1, 17) yields 1 to 16.
+/// Adds the four-plane ambushes. Range(1, 18) yields 1 to 17.
 /// </summary>
 public virtual void  AECWave5 (){
 while(AEC_rndValue == AEC_rndSeed)
 {
-AEC_rndValue = Random.Range(1, 17);
+AEC_rndValue = Random.Range(1, 18);
 }
 AEC_rndSeed = AEC_rndValue;
 switch(AEC_rndValue) {
@@ -1559,7 +1560,7 @@ switch(AEC_rndValue) {
 public virtual void  AECWave6 (){
 while(AEC_rndValue == AEC_rndSeed)
 {
-AEC_rndValue = Random.Range(1, 19);
+AEC_rndValue = Random.Range(1, 20);
 }
 AEC_rndSeed = AEC_rndValue;
 switch(AEC_rndValue) {
@@ -1643,12 +1644,12 @@ switch(AEC_rndValue) {
 }
 
 /// <summary>
-/// Ambushes are listed three times. Range(1, 21) yields 1 to 20.
+/// Ambushes are listed three times. Range(1, 22) yields 1 to 21.
 /// </summary>
 public virtual void  AECWave7 (){
 while(AEC_rndValue == AEC_rndSeed)
 {
-AEC_rndValue = Random.Range(1, 21);
+AEC_rndValue = Random.Range(1, 22);
 }
 AEC_rndSeed = AEC_rndValue;
 switch(AEC_rndValue) {
@@ -1745,7 +1746,7 @@ switch(AEC_rndValue) {
 public virtual void  AECWave8 (){
 while(AEC_rndValue == AEC_rndSeed)
 {
-AEC_rndValue = Random.Range(1, 15);
+AEC_rndValue = Random.Range(1, 16);
 }
 AEC_rndSeed = AEC_rndValue;
 switch(AEC_rndValue) {
@@ -1815,7 +1816,7 @@ switch(AEC_rndValue) {
 public virtual void  AECWave9 (){
 while(AEC_rndValue == AEC_rndSeed)
 {
-AEC_rndValue = Random.Range(1, 17);
+AEC_rndValue = Random.Range(1, 18);
 }
 AEC_rndSeed = AEC_rndValue;
 switch(AEC_rndValue) {
@@ -1891,12 +1892,12 @@ switch(AEC_rndValue) {
 }
 
 /// <summary>
-/// Only multi-plane patterns. Range(1, 8) yields 1 to 7.
+/// Only multi-plane patterns. Range(1, 9) yields 1 to 8.
 /// </summary>
 public virtual void  AECWave10 (){
 while(AEC_rndValue == AEC_rndSeed)
 {
-AEC_rndValue = Random.Range(1, 8);
+AEC_rndValue = Random.Range(1, 9);
 }
 AEC_rndSeed = AEC_rndValue;
 switch(AEC_rndValue) {

@@ -72,21 +72,22 @@ public class JS_Player : MonoBehaviour
         testCount = JS_Player.enemyCount;
         
         
-        // Each threshold bumps enemyCount by one so the upgrade runs only once; the extra count
-        // also means later kill totals land one higher than the raw kills.
-        if (JS_Player.enemyCount == 15)
+        // A threshold counts once reached, even when kills in one frame step past it; gunType keeps
+        // each upgrade to once. Each also bumps enemyCount by one, so later kill totals land one
+        // higher than the raw kills.
+        if (JS_Player.enemyCount >= 15 && gunType < 2)
         {
             gunType = 2;
             JS_Player.enemyCount++;
         }
         
-        if (JS_Player.enemyCount == 60)
+        if (JS_Player.enemyCount >= 60 && gunType < 3)
         {
             gunType = 3;
             JS_Player.enemyCount++;
         }
         
-        if (JS_Player.enemyCount == 110)
+        if (JS_Player.enemyCount >= 110 && gunType < 4)
         {
             gunType = 4;
             JS_Player.enemyCount++;
@@ -130,8 +131,8 @@ public class JS_Player : MonoBehaviour
         }
         else
         {
-            // Values between -1 and 1 take the second branch, so a small positive turn is pushed
-            // up until it passes 1 and is then snapped to 0.
+            // Each side eases toward zero and snaps to 0 once within 1 of it, so the turn never
+            // swings past zero to the other side.
             if (posukis > 1 && posukis != 0)
             {
                 posukis = posukis - 1f * moveSpeed * Time.deltaTime;
@@ -141,7 +142,7 @@ public class JS_Player : MonoBehaviour
             else if (posukis < 1 && posukis != 0)
             {
                 posukis = posukis + 1f * moveSpeed * Time.deltaTime;
-                if (posukis > 1)
+                if (posukis > -1)
                     posukis = 0;
             }
         }

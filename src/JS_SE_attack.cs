@@ -97,9 +97,7 @@ public class JS_SE_attack : MonoBehaviour {
             canShoot = false;
         }
         
-        // Scaling by deltaTime makes the roll tiny and frame-rate dependent; at 60 fps posukis 30
-        // gives -0.5 degrees.
-        float tempPosukis = -posukis * Time.deltaTime;
+        float tempPosukis = -posukis;
         
         Body.transform.localEulerAngles = new Vector3(tempPosukis, Body.transform.localEulerAngles.y, Body.transform.localEulerAngles.z);
         

@@ -50,7 +50,7 @@ public class JS_SE_harmless : MonoBehaviour {
             posukis = posukis - posukioGreitis * Time.deltaTime;
         }
         
-        float tempPosukis = -posukis * Time.deltaTime;
+        float tempPosukis = -posukis;
         
         Body.transform.localEulerAngles = new Vector3(tempPosukis, Body.transform.localEulerAngles.y, Body.transform.localEulerAngles.z);
         

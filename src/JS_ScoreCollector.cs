@@ -10,7 +10,7 @@ public class JS_ScoreCollector : MonoBehaviour
 	public virtual void Start()
 	{
 		// Offset is derived from Screen.height, so it follows the screen size.
-		guiText.pixelOffset = new Vector2(5, Screen.height + 10);
+		guiText.pixelOffset = new Vector2(5, Screen.height - 10);
 		score = 0;
 		timeCount = 0;
 		// A round counts as lost unless "Game Win" is later set to 1.

@@ -11,6 +11,7 @@ public class JS_UVScroller : MonoBehaviour
 	public JS_UVScroller()
 	{
 		scrollSpeed = 0.1f;
+		xOffset = 1;
 	}
 
 	public virtual void Update()

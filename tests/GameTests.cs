@@ -18,7 +18,6 @@ public class GameTests : Played
 		Play.Level("Game");
 		control = Control;
 		control.gameObject.active = false;
-		JS_Player.enemyCount = 0;
 		bullet = Player.GetComponent<JS_Player>().BulletPrefab1;
 	}
 
@@ -69,6 +68,8 @@ public class GameTests : Played
 	[Fact]
 	public void FiringGivesAVolleyEachFifthOfASecondAndTheGunsUpgrade()
 	{
+		// The kills of a won round don't carry into the next.
+		JS_Player.enemyCount = 120;
 		Quiet();
 		PlayerLoop.Key(KeyCode.LeftControl, true);
 		Play.Seconds(0.6f);
@@ -77,7 +78,8 @@ public class GameTests : Played
 		Play.Seconds(2);
 		Assert.Equal(0, Count("PlayerBullet1(Clone)"));
 		int[] volley = new int[4];
-		int[] kills = { 0, 15, 60, 110 };
+		// Two kills in one frame can step past a threshold.
+		int[] kills = { 0, 16, 61, 111 };
 		for (int g = 0; g < 4; g++)
 		{
 			JS_Player.enemyCount = kills[g];
@@ -252,7 +254,10 @@ public class GameTests : Played
 		Shoot(Part(b, "Propeller"), 10);
 		Assert.Equal(75, Score);
 		Shoot(Part(b, "Gun"), 10);
-		Shoot(Part(b, "Propeller"), 10);
+		// The last two losses in one frame still count the bomber.
+		foreach (GameObject p in PlayerLoop.Objects().Where(go => go.name == "Propeller").Take(2).ToList())
+			for (int i = 0; i < 10; i++) Spawn(bullet, p.transform.position);
+		PlayerLoop.Frame(1 / 30f);
 		Assert.Equal(26, JS_GameControl.B17count);
 		Shoot(Part(b, "Propeller"), 10);
 		Assert.Equal(26, JS_GameControl.B17count);
@@ -351,6 +356,7 @@ public class GameTests : Played
 		Shoot(Part(Spawn(control.unharmEnemy, new Vector3(0, 0, -20)), "Trigger"), 3);
 		Shoot(Part(Spawn(control.attackEnemy, new Vector3(10, 0, -40)), "Trigger"), 3);
 		Assert.Equal("40", Play.Get<GUIText>("ScoreControl").text);
+		Assert.InRange(Play.Get<GUIText>("ScoreControl").pixelOffset.y, 0, Screen.height);
 		Assert.Equal(40, Score);
 		control.AEC5();
 		control.AEC8();
@@ -392,6 +398,11 @@ public class GameTests : Played
 		Vector2 water = GameObject.Find("Water").GetComponent<Renderer>().material.GetTextureOffset("_MainTex");
 		Assert.Equal(Time.time * 0.1f, water.y, 3);
 		Assert.Equal(Time.time * 0.1f / 7, water.x, 3);
+		GameObject plain = new GameObject("PlainWater");
+		plain.AddComponent<Renderer>();
+		plain.AddComponent<JS_UVScroller>();
+		PlayerLoop.Frame(1 / 30f);
+		Assert.True(float.IsFinite(plain.GetComponent<Renderer>().material.GetTextureOffset("_MainTex").x));
 
 		Camera cam = Play.Get<Camera>("Main Camera");
 		Vector3 onWater = cam.worldToCameraMatrix.MultiplyPoint(new Vector3(3, -5, 0));
