@@ -366,7 +366,7 @@ public static class Levels
 		for (int i = 0; i < 4; i++)
 		{
 			engines[i] = Obj("Engine" + (i + 1), new Vector3(xs[i], 0, -3), b);
-			dynamic e = Part<n>(b, engines[i]);
+			dynamic e = Part<JS_BossPlane_EngineTrigger>(b, engines[i]);
 			e.explosionPoint = engines[i].transform;
 			e.firePoint = FirePoint(b, engines[i]);
 		}

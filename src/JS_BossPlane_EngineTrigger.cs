@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 [Serializable]
-public class n : MonoBehaviour
+public class JS_BossPlane_EngineTrigger : MonoBehaviour
 {
 	public Transform explosionPoint;
 
@@ -27,7 +27,7 @@ public class n : MonoBehaviour
 
 	public GameObject scoreObject;
 
-	public n()
+	public JS_BossPlane_EngineTrigger()
 	{
 		health = 10;
 	}
