@@ -126,9 +126,9 @@ public class JS_B17_Handle : MonoBehaviour
 	/// <summary>
 	/// The value is used as the z position at which forward motion stops.
 	/// </summary>
-	public virtual void SetPoint(float yPos)
+	public virtual void SetPoint(float zPos)
 	{
-		stopPoint = yPos;
+		stopPoint = zPos;
 	}
 
 	public virtual void Main()

@@ -47,8 +47,8 @@ public class JS_SE_attack : MonoBehaviour {
     
     void Update () 
                             {
-        Quaternion smth = Quaternion.LookRotation(targetPoint.transform.position - transform.transform.position);
-        angle2target = (int)smth.eulerAngles.y;
+        Quaternion quaternion = Quaternion.LookRotation(targetPoint.transform.position - transform.position);
+        angle2target = (int)quaternion.eulerAngles.y;
         
         dist = Vector3.Distance(targetPoint.transform.position, transform.position);
         
@@ -97,9 +97,7 @@ public class JS_SE_attack : MonoBehaviour {
             canShoot = false;
         }
         
-        float tempPosukis = -posukis;
-        
-        Body.transform.localEulerAngles = new Vector3(tempPosukis, Body.transform.localEulerAngles.y, Body.transform.localEulerAngles.z);
+        Body.transform.localEulerAngles = new Vector3(-posukis, Body.transform.localEulerAngles.y, Body.transform.localEulerAngles.z);
         
         transform.Translate(new Vector3(0, 0, moveSpeed) * Time.deltaTime);
         

@@ -50,9 +50,7 @@ public class JS_SE_harmless : MonoBehaviour {
             posukis = posukis - posukioGreitis * Time.deltaTime;
         }
         
-        float tempPosukis = -posukis;
-        
-        Body.transform.localEulerAngles = new Vector3(tempPosukis, Body.transform.localEulerAngles.y, Body.transform.localEulerAngles.z);
+        Body.transform.localEulerAngles = new Vector3(-posukis, Body.transform.localEulerAngles.y, Body.transform.localEulerAngles.z);
         
         
         transform.Translate(new Vector3(0, 0, moveSpeed) * Time.deltaTime);
