@@ -43,7 +43,7 @@ public class JS_B17_Gun : MonoBehaviour
 		dist = Vector3.Distance(targetPoint.transform.position, transform.position);
 		// This arms firing only once. The stop flag keeps distance from being checked again, so
 		// later bursts come from Shooting re-arming itself.
-		if (!(dist >= needDist) && !stop)
+		if (dist < needDist && !stop)
 		{
 			canShoot = true;
 			stop = true;

@@ -39,23 +39,23 @@ public class JS_B17_Handle : MonoBehaviour
 	{
 		// The checks run from far to near, so the nearest passed threshold wins. With stopPoint 50
 		// and z 47, speed is 3; past 50 it is 0. Below stopPoint-20, the previous value is kept.
-		if (!(transform.position.z <= stopPoint - 20))
+		if (transform.position.z > stopPoint - 20)
 		{
 			moveSpeed = 10;
 		}
-		if (!(transform.position.z <= stopPoint - 10))
+		if (transform.position.z > stopPoint - 10)
 		{
 			moveSpeed = 5;
 		}
-		if (!(transform.position.z <= stopPoint - 5))
+		if (transform.position.z > stopPoint - 5)
 		{
 			moveSpeed = 3;
 		}
-		if (!(transform.position.z <= stopPoint - 2))
+		if (transform.position.z > stopPoint - 2)
 		{
 			moveSpeed = 1;
 		}
-		if (!(transform.position.z <= stopPoint))
+		if (transform.position.z > stopPoint)
 		{
 			moveSpeed = 0;
 		}
@@ -77,7 +77,7 @@ public class JS_B17_Handle : MonoBehaviour
 			transform.localEulerAngles = euler;
 			transform.localScale -= new Vector3(0.7f, 0.7f, 0.7f) * Time.deltaTime;
 			rotate += 3 * puse * Time.deltaTime;
-			if (!(transform.position.z <= 30))
+			if (transform.position.z > 30)
 			{
 				UnityEngine.Object.Destroy(gameObject);
 			}
@@ -87,23 +87,23 @@ public class JS_B17_Handle : MonoBehaviour
 			// posukis swings between ±esamasPosukioDydis at posukioGreitis per second. Each
 			// reversal picks a new amplitude, posukioDydis plus 0 to 1, and records the direction
 			// in puse.
-			if (!(posukis >= esamasPosukioDydis) && darytPosuki)
+			if (posukis < esamasPosukioDydis && darytPosuki)
 			{
 				posukis += posukioGreitis * Time.deltaTime;
 			}
-			if (!(posukis <= esamasPosukioDydis))
+			if (posukis > esamasPosukioDydis)
 			{
 				darytPosuki = false;
 				puse = -1;
 				esamasPosukioDydis = posukioDydis + UnityEngine.Random.value;
 			}
-			if (!(posukis >= -esamasPosukioDydis))
+			if (posukis < -esamasPosukioDydis)
 			{
 				darytPosuki = true;
 				puse = 1;
 				esamasPosukioDydis = posukioDydis + UnityEngine.Random.value;
 			}
-			if (!(posukis <= -esamasPosukioDydis) && !darytPosuki)
+			if (posukis > -esamasPosukioDydis && !darytPosuki)
 			{
 				posukis -= posukioGreitis * Time.deltaTime;
 			}

@@ -42,7 +42,7 @@ public class JS_BossPlane_Gun : MonoBehaviour
 		dist = Vector3.Distance(targetPoint.transform.position, transform.position);
 		// This arms firing only once. Later bursts re-arm themselves, and distance is never
 		// rechecked.
-		if (!(dist >= needDist) && !stop)
+		if (dist < needDist && !stop)
 		{
 			canShoot = true;
 			stop = true;

@@ -46,15 +46,15 @@ public class JS_BossPlane_Handle : MonoBehaviour
 	public virtual void Update()
 	{
 		// The nearest passed threshold wins: 10 beyond -30, 5 beyond -20, stopped beyond -16.
-		if (!(transform.position.z <= -30))
+		if (transform.position.z > -30)
 		{
 			moveSpeed = 10;
 		}
-		if (!(transform.position.z <= -20))
+		if (transform.position.z > -20)
 		{
 			moveSpeed = 5;
 		}
-		if (!(transform.position.z <= -16))
+		if (transform.position.z > -16)
 		{
 			moveSpeed = 0;
 		}
@@ -85,30 +85,30 @@ public class JS_BossPlane_Handle : MonoBehaviour
 			// Shrinks far slower than a bomber and is destroyed once z passes 15.
 			transform.localScale -= new Vector3(0.05f, 0.05f, 0.05f) * Time.deltaTime;
 			rotate += 3 * puse * Time.deltaTime;
-			if (!(transform.position.z <= 15))
+			if (transform.position.z > 15)
 			{
 				UnityEngine.Object.Destroy(gameObject);
 			}
 		}
 		else
 		{
-			if (!(posukis >= esamasPosukioDydis) && darytPosuki)
+			if (posukis < esamasPosukioDydis && darytPosuki)
 			{
 				posukis += posukioGreitis * Time.deltaTime;
 			}
-			if (!(posukis <= esamasPosukioDydis))
+			if (posukis > esamasPosukioDydis)
 			{
 				darytPosuki = false;
 				puse = -1;
 				esamasPosukioDydis = posukioDydis + UnityEngine.Random.value;
 			}
-			if (!(posukis >= -esamasPosukioDydis))
+			if (posukis < -esamasPosukioDydis)
 			{
 				darytPosuki = true;
 				puse = 1;
 				esamasPosukioDydis = posukioDydis + UnityEngine.Random.value;
 			}
-			if (!(posukis <= -esamasPosukioDydis) && !darytPosuki)
+			if (posukis > -esamasPosukioDydis && !darytPosuki)
 			{
 				posukis -= posukioGreitis * Time.deltaTime;
 			}

@@ -27,7 +27,7 @@ public class JS_ExplosionPart : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (!(moveSpeed <= 1))
+		if (moveSpeed > 1)
 		{
 			moveSpeed -= slowDown * Time.deltaTime;
 		}
