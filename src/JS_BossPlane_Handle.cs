@@ -134,7 +134,7 @@ public class JS_BossPlane_Handle : MonoBehaviour
 		while (8 > temp)
 		{
 			temp = temp + 1 * Time.deltaTime;
-			dangtis.transform.Translate(Vector3.up * -1 * Time.deltaTime, Space.Self);
+			dangtis.transform.Translate(Vector3.down * Time.deltaTime, Space.Self);
 			yield return null;
 		}
 		temp = 270;

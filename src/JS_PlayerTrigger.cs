@@ -120,8 +120,8 @@ public class JS_PlayerTrigger : MonoBehaviour {
                 
                 // Resets the shared kill count so gun upgrades start over, and records a loss in
                 // PlayerPrefs.
-                JS_Player.enemyCount = (0); 
-                PlayerPrefs.SetInt("Game Win", (0));
+                JS_Player.enemyCount = 0; 
+                PlayerPrefs.SetInt("Game Win", 0);
                 Fader.SendMessage("FadeOut");
                 
                 // Children are detached before the parent is destroyed so spawned smoke and other
@@ -175,8 +175,8 @@ public class JS_PlayerTrigger : MonoBehaviour {
                                     myParent.transform.position,
                                     Quaternion.identity) as GameObject;
                 
-                JS_Player.enemyCount = (0); 
-                PlayerPrefs.SetInt("Game Win", (0));
+                JS_Player.enemyCount = 0; 
+                PlayerPrefs.SetInt("Game Win", 0);
                 Fader.SendMessage("FadeOut");
                 
                 
@@ -222,8 +222,8 @@ public class JS_PlayerTrigger : MonoBehaviour {
                                 myParent.transform.position,
                                 Quaternion.identity) as GameObject;
             
-            JS_Player.enemyCount = (0); 
-            PlayerPrefs.SetInt("Game Win", (0));
+            JS_Player.enemyCount = 0; 
+            PlayerPrefs.SetInt("Game Win", 0);
             Fader.SendMessage("FadeOut");  
             
             transform.DetachChildren();
